@@ -266,14 +266,14 @@ namespace Game_2d_
                         // Show is called before FormClosed is wired and Data_input runs, unlike
                         // Create_Click; the handler still attaches before the form can close,
                         // since closing needs a later message.
-                        edit.Data_input(true, MapName, "Workshop\\" + MapName + ".txt");
+                        edit.Data_input(true, MapName, "Workshop/" + MapName + ".txt");
                         this.Hide();
 
                     }
                     else if (Select == "PlayW")
                     {
                         Form1 form = new Form1();
-                        form.PathToMap("Workshop\\" + MapName + ".txt", MapName, true);
+                        form.PathToMap("Workshop/" + MapName + ".txt", MapName, true);
                         form.Show();
                         form.FormClosed += Open;
                         this.Hide();
@@ -281,7 +281,7 @@ namespace Game_2d_
                     else if (Select == "Campaign")
                     {
                         Form1 form = new Form1();
-                        form.PathToMap("Campaign\\" + MapName + ".txt", MapName, true);
+                        form.PathToMap("Campaign/" + MapName + ".txt", MapName, true);
                         form.Show();
                         form.FormClosed += Open;
                         this.Hide();
@@ -322,7 +322,7 @@ namespace Game_2d_
                 {
                     // Each recorded run appends two lines to the level's own file: the time to two
                     // decimals, then the player name.
-                    using (StreamWriter w = File.AppendText("Workshop\\" + (sender as Form1).name + ".txt"))
+                    using (StreamWriter w = File.AppendText("Workshop/" + (sender as Form1).name + ".txt"))
                     {
                         w.WriteLine((sender as Form1).timer.ToString("0.00"));
                         w.WriteLine(Pname);
@@ -337,7 +337,7 @@ namespace Game_2d_
                     {
                         Console.WriteLine("Test");
                         Form1 form = new Form1();
-                        form.PathToMap("Workshop\\" + (sender as Form1).name + ".txt", (sender as Form1).name, true);
+                        form.PathToMap("Workshop/" + (sender as Form1).name + ".txt", (sender as Form1).name, true);
                         form.Show();
                         // The new form reuses this handler, so retries can chain until the player
                         // ends with some other result.
@@ -353,7 +353,7 @@ namespace Game_2d_
 
                 if (i == "End" || i == "Try Again")
                 {
-                    using (StreamWriter w = File.AppendText("Campaign\\" + (sender as Form1).name + ".txt"))
+                    using (StreamWriter w = File.AppendText("Campaign/" + (sender as Form1).name + ".txt"))
                     {
                         w.WriteLine((sender as Form1).timer.ToString("0.00"));
                         w.WriteLine(Pname);
@@ -364,7 +364,7 @@ namespace Game_2d_
                     {
                         Console.WriteLine("Test");
                         Form1 form = new Form1();
-                        form.PathToMap("Campaign\\" + (sender as Form1).name + ".txt", (sender as Form1).name, true);
+                        form.PathToMap("Campaign/" + (sender as Form1).name + ".txt", (sender as Form1).name, true);
                         form.Show();
                         form.FormClosed += Open;
                     }

@@ -329,21 +329,21 @@ namespace Game_2d_
                     MessageBox.Show("Level Name Invalid (Level Name Empty)");
 
                 }
-                else if (File.Exists("Workshop\\" + textBox1.Text + ".txt") == true)
+                else if (File.Exists("Workshop/" + textBox1.Text + ".txt") == true)
                 {
                     MessageBox.Show("Level Name Invalid (please change level name)");
 
                 }
                 else
                 {
-                    save("Workshop\\" + textBox1.Text + ".txt");
+                    save("Workshop/" + textBox1.Text + ".txt");
                     MessageBox.Show("Save successful");
                     Close();
                 }
             }
             else
             {
-                save("Workshop\\" + textBox1.Text + ".txt");
+                save("Workshop/" + textBox1.Text + ".txt");
                 MessageBox.Show("Save successful");
                 Close();
             }
@@ -358,7 +358,7 @@ namespace Game_2d_
         {
             // Uses the name in the box, so for a new unsaved level this targets a file that may
             // not exist.
-            File.Delete("Workshop\\" + textBox1.Text + ".txt");
+            File.Delete("Workshop/" + textBox1.Text + ".txt");
             MessageBox.Show("Map Deleted");
             Close();
         }
