@@ -191,7 +191,6 @@ public partial class Form1 : Form
         }
         panel1.BackgroundImage = Properties.Resources.Background;
         panel1.Visible = false;
-        this.Size = new Size(500, 619);
     }
 
     private void Form1_KeyDown(object sender, KeyEventArgs e)
