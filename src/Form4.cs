@@ -215,15 +215,14 @@ namespace Game_2d_
 
         }
         /// <summary>
-        /// Clears a falling block directly left and right of a painted cell; the catch swallows the
-        /// out-of-range error on column 0 or 26, and if a[-1] throws, the right neighbour is not
-        /// checked.
+        /// Clears a falling block directly left and right of a painted cell; column 0 has no left
+        /// neighbour, and the catch swallows the out-of-range error on column 26.
         /// </summary>
         private void check(int a,int b)
         {
             try
             {
-                if (map[a - 1, b] == "falling")
+                if (a > 0 && map[a - 1, b] == "falling")
                 {
                     // Lowercase "null", unlike the "Null" used for blank cells; neither matches
                     // any drawn tile.
