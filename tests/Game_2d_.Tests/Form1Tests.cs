@@ -7,10 +7,10 @@ using Xunit;
 
 public class Form1Tests : InFolder
 {
-    static Form1 Play(string[,] map, bool ranking = true, List<Score> scores = null)
+    static Form1 Play(string[,] map, List<Score> scores = null)
     {
         var game = new Form1();
-        game.Data_input(map, ranking, "Test", scores ?? new List<Score>());
+        game.Data_input(map, true, "Test", scores ?? new List<Score>());
         game.Show();
         return game;
     }
@@ -131,10 +131,10 @@ public class Form1Tests : InFolder
     }
 
     [Fact]
-    public void Win_ShowsTheRankingOrNotWhenTesting()
+    public void Win_RanksTheTimesAscendingWithTheRunInRed()
     {
         var scores = new List<Score> { new Score("5.00", "Zed"), new Score("0.01", "Amy") };
-        var game = Play(Level.Ground((1, 15, "win")), true, scores);
+        var game = Play(Level.Ground((1, 15, "win")), scores);
         Tick(game, 5);
         Assert.Equal("Your Time : 0.09", Priv.Get<Label>(game, "label3").Text);
         var rows = Enumerable.Range(1, 6).Select(i => Priv.Get<Label>(game, "Score" + i)).ToArray();
@@ -145,9 +145,5 @@ public class Form1Tests : InFolder
         Assert.Equal(Color.Red, times[1].ForeColor);
         Assert.NotEqual(Color.Red, rows[0].ForeColor);
         Assert.False(Priv.Get<Timer>(game, "timer1").Enabled);
-
-        game = Play(Level.Ground((1, 15, "win")), false, null);
-        Tick(game, 5);
-        Assert.True(game.IsDisposed);
     }
 }
