@@ -297,6 +297,7 @@ namespace Game_2d_
         private void F2_FormClosed(object sender, FormClosedEventArgs e)
         {
             Show();
+            WindowState = FormWindowState.Maximized;
             timer1.Start();
         }
 
