@@ -46,7 +46,7 @@ public class Form1Tests : InFolder
     }
 
     [Fact]
-    public void TilesAndHazards_SpringBoostSpikeFallWin()
+    public void TilesAndHazards_SpringBoostSpikeFall()
     {
         // A spring under the start throws the player up.
         var game = Play(Level.Ground((1, 15, "spring")));
@@ -74,10 +74,6 @@ public class Form1Tests : InFolder
         for (int t = 0; t < 300 && Player(game).yCoor != 680; t++)
             Tick(game);
         Assert.Equal(750, block.yCoor);
-        // Landing on a win tile ends the run.
-        game = Play(Level.Ground((1, 15, "win")));
-        Tick(game, 5);
-        Assert.True(Priv.Get<Panel>(game, "panel1").Visible);
     }
 
     [Fact]
@@ -136,6 +132,7 @@ public class Form1Tests : InFolder
         var scores = new List<Score> { new Score("5.00", "Zed"), new Score("0.01", "Amy") };
         var game = Play(Level.Ground((1, 15, "win")), scores);
         Tick(game, 5);
+        Assert.True(Priv.Get<Panel>(game, "panel1").Visible);
         Assert.Equal("Your Time : 0.09", Priv.Get<Label>(game, "label3").Text);
         var rows = Enumerable.Range(1, 6).Select(i => Priv.Get<Label>(game, "Score" + i)).ToArray();
         var times = Enumerable.Range(1, 6).Select(i => Priv.Get<Label>(game, "Time" + i)).ToArray();
