@@ -527,6 +527,7 @@ public partial class Form1 : Form
         }
         Pen linepen = new Pen(Color.Black, 1);
         e.Graphics.DrawLine(linepen, 0, 50, 1700, 50);
+        linepen.Dispose();
     }
 
     private void Form1_KeyUp(object sender, KeyEventArgs e)

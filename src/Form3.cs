@@ -105,8 +105,11 @@ namespace Game_2d_
             label3.ForeColor = Color.White;
             Play.BackColor = Color.Transparent;
             // The background is a new Bitmap built from the resource image rather than the
-            // resource object itself.
-            this.BackgroundImage = new Bitmap(Properties.Resources.GameBackground);
+            // resource object itself, which is released once copied.
+            using (Bitmap background = Properties.Resources.GameBackground)
+            {
+                this.BackgroundImage = new Bitmap(background);
+            }
             // MainForm sets tab and hides all other controls, then its three buttons are hidden
             // again so only the name entry controls stay visible until Continue is pressed.
             MainForm();
@@ -331,8 +334,7 @@ namespace Game_2d_
 
 
                     // A retry saves the failed run first, then opens a fresh Form1 on the same
-                    // file. The menu was shown above and is not hidden again, so both stay
-                    // visible.
+                    // file, and hides the menu again so no other mode is chosen while it runs.
                     if (i == "Try Again")
                     {
                         Console.WriteLine("Test");
@@ -342,6 +344,7 @@ namespace Game_2d_
                         // The new form reuses this handler, so retries can chain until the player
                         // ends with some other result.
                         form.FormClosed += Open;
+                        this.Hide();
                     }
 
                 }
@@ -367,6 +370,7 @@ namespace Game_2d_
                         form.PathToMap("Campaign/" + (sender as Form1).name + ".txt", (sender as Form1).name, true);
                         form.Show();
                         form.FormClosed += Open;
+                        this.Hide();
                     }
                 }
 
@@ -446,14 +450,11 @@ namespace Game_2d_
 
                 Map2.Text = fileArray[1 + numb].Substring(9, fileArray[1 + numb].Length - 13);
 
-                // Map5 is filled before Map3 and Map4 here, unlike Prev_Click. If index 2, 3 or 4
-                // is missing, the earlier exception stops Map5 from ever being set, so the
-                // on-screen result matches the other order.
-                Map5.Text = fileArray[4 + numb].Substring(9, fileArray[4 + numb].Length - 13);
-
                 Map3.Text = fileArray[2 + numb].Substring(9, fileArray[2 + numb].Length - 13);
 
                 Map4.Text = fileArray[3 + numb].Substring(9, fileArray[3 + numb].Length - 13);
+
+                Map5.Text = fileArray[4 + numb].Substring(9, fileArray[4 + numb].Length - 13);
 
                 Map6.Text = fileArray[5 + numb].Substring(9, fileArray[5 + numb].Length - 13);
 

@@ -137,40 +137,41 @@ namespace Game_2d_
             {
                 e.Graphics.DrawLine(p, 0, (50 * j) + 50, 50 * 27, (50 * j) + 50);
             }
+            p.Dispose();
             for (int i = 0; i < 27; i++)
             {
                 for (int j = 0; j < 16; j++)
                 {
                     if (map[i, j] == "land")
                     {
-                        e.Graphics.DrawImage(new Bitmap(Resources.Assets__1_, 50, 50), i * 50, (j - 1) * 50);
+                        using (Bitmap tile = Resources.Assets__1_) e.Graphics.DrawImage(tile, i * 50, (j - 1) * 50, 50, 50);
                     }
                     if (map[i, j] == "spring")
                     {
-                        e.Graphics.DrawImage(new Bitmap(Resources.Spring_2, 50, 50), i * 50, (j - 1) * 50);
+                        using (Bitmap tile = Resources.Spring_2) e.Graphics.DrawImage(tile, i * 50, (j - 1) * 50, 50, 50);
                     }
                     if (map[i, j] == "boost")
                     {
                         // The boost is drawn 20 pixels high and pushed down 30 so it sits on the
                         // bottom of its cell.
-                        e.Graphics.DrawImage(new Bitmap(Resources.SpeedBoost, 50, 20), i * 50, (j - 1) * 50 + 30);
+                        using (Bitmap tile = Resources.SpeedBoost) e.Graphics.DrawImage(tile, i * 50, (j - 1) * 50 + 30, 50, 20);
                     }
                     if (map[i, j] == "spike")
                     {
-                        e.Graphics.DrawImage(new Bitmap(Resources.Saw_1, 50, 50), i * 50, (j - 1) * 50);
+                        using (Bitmap tile = Resources.Saw_1) e.Graphics.DrawImage(tile, i * 50, (j - 1) * 50, 50, 50);
                     }
                     if (map[i, j] == "win")
                     {
-                        e.Graphics.DrawImage(new Bitmap(Resources.Chrome_red_painted_swatch_203_FB, 50, 50), i * 50, (j - 1) * 50);
+                        using (Bitmap tile = Resources.Chrome_red_painted_swatch_203_FB) e.Graphics.DrawImage(tile, i * 50, (j - 1) * 50, 50, 50);
                     }
                     if (map[i, j] == "char")
                     {
                         // The character image is 40 wide, not 50, so it does not fill the cell.
-                        e.Graphics.DrawImage(new Bitmap(Resources.idle_0, 40, 50), i * 50, (j - 1) * 50);
+                        using (Bitmap tile = Resources.idle_0) e.Graphics.DrawImage(tile, i * 50, (j - 1) * 50, 40, 50);
                     }
                     if (map[i, j] == "falling")
                     {
-                        e.Graphics.DrawImage(new Bitmap(Resources.FallingBlock, 50, 50), i * 50, (j - 1) * 50);
+                        using (Bitmap tile = Resources.FallingBlock) e.Graphics.DrawImage(tile, i * 50, (j - 1) * 50, 50, 50);
                     }
                 }
             }
@@ -244,16 +245,16 @@ namespace Game_2d_
         /// </summary>
         private void timer1_Tick(object sender, EventArgs e)
         {
-            if (mouse)
+            if (mouse && selected != "")
             {
                 
-                // Uses screen coordinates, not client coordinates, so the cell is right only when
-                // the form's client area starts near the screen origin; the -20 and +1 offset the
-                // title bar and the row shift used in painting.
-                int x = Control.MousePosition.X / 50;
-                int y = ((Control.MousePosition.Y-20) / 50) + 1;
-                // Negative x or y is not rejected here; only the upper bounds are checked.
-                if (x < 27 && y < 16)
+                // Uses client coordinates, so the cell is right wherever the window sits; the +1
+                // is the row shift used in painting.
+                Point cursor = PointToClient(Control.MousePosition);
+                int x = cursor.X / 50;
+                int y = (cursor.Y / 50) + 1;
+                // A point left of or above the client area is no cell.
+                if (cursor.X >= 0 && cursor.Y >= 0 && x < 27 && y < 16)
                 {
                     // Skipping unchanged cells avoids a repaint on every tick while the mouse is
                     // held still.
@@ -356,9 +357,12 @@ namespace Game_2d_
 
         private void Delete_Click(object sender, EventArgs e)
         {
-            // Uses the name in the box, so for a new unsaved level this targets a file that may
-            // not exist.
-            File.Delete("Workshop/" + textBox1.Text + ".txt");
+            // Only an edited level has a file of its own; a new level's name box may hold the
+            // name of another level.
+            if (textBox1.Enabled == false)
+            {
+                File.Delete("Workshop/" + textBox1.Text + ".txt");
+            }
             MessageBox.Show("Map Deleted");
             Close();
         }

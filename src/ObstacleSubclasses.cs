@@ -104,6 +104,8 @@ namespace Game_2d_
         }
         public override void OnTick()
         {
+            // The frame shown until now is released once a new one replaces it.
+            Bitmap previous = image;
             // Each frame shows for 2 ticks; after frame 8 the timer is set to 18 and the ++ below
             // brings it to 19, ending the animation.
             if (timer != 19)
@@ -113,37 +115,37 @@ namespace Game_2d_
                     int y_real_size = yRSize / 3;
                     yCoor = YReal + (y_real_size * 2);
                     ysize = y_real_size;
-                    image = new Bitmap(Properties.Resources.Spring_1, xsize, ysize);
+                    using (Bitmap frame = Properties.Resources.Spring_1) image = new Bitmap(frame, xsize, ysize);
                 }
                 else if (timer < 4)
                 {
-                    image = new Bitmap(Properties.Resources.Spring_2, xsize, ysize);
+                    using (Bitmap frame = Properties.Resources.Spring_2) image = new Bitmap(frame, xsize, ysize);
                     yCoor = YReal;
                     ysize = yRSize;
                 }
                 else if (timer < 6)
                 {
-                    image = new Bitmap(Properties.Resources.Spring_3, xsize, ysize);
+                    using (Bitmap frame = Properties.Resources.Spring_3) image = new Bitmap(frame, xsize, ysize);
                 }
                 else if (timer < 8)
                 {
-                    image = new Bitmap(Properties.Resources.Spring_4, xsize, ysize);
+                    using (Bitmap frame = Properties.Resources.Spring_4) image = new Bitmap(frame, xsize, ysize);
                 }
                 else if (timer < 10)
                 {
-                    image = new Bitmap(Properties.Resources.Spring_5, xsize, ysize);
+                    using (Bitmap frame = Properties.Resources.Spring_5) image = new Bitmap(frame, xsize, ysize);
                 }
                 else if (timer < 12)
                 {
-                    image = new Bitmap(Properties.Resources.Spring_6, xsize, ysize);
+                    using (Bitmap frame = Properties.Resources.Spring_6) image = new Bitmap(frame, xsize, ysize);
                 }
                 else if (timer < 14)
                 {
-                    image = new Bitmap(Properties.Resources.Spring_7, xsize, ysize);
+                    using (Bitmap frame = Properties.Resources.Spring_7) image = new Bitmap(frame, xsize, ysize);
                 }
                 else if (timer < 16)
                 {
-                    image = new Bitmap(Properties.Resources.Spring_8, xsize, ysize);
+                    using (Bitmap frame = Properties.Resources.Spring_8) image = new Bitmap(frame, xsize, ysize);
                     yCoor = YReal;
                     ysize = yRSize;
                 }
@@ -152,10 +154,14 @@ namespace Game_2d_
                     int y_real_size = yRSize / 3;
                     yCoor = YReal + (y_real_size * 2);
                     ysize = y_real_size;
-                    image = new Bitmap(Properties.Resources.Spring_1, xsize, ysize);
+                    using (Bitmap frame = Properties.Resources.Spring_1) image = new Bitmap(frame, xsize, ysize);
                     timer = 18;
                 }
                 timer++;
+            }
+            if (image != previous)
+            {
+                previous.Dispose();
             }
         }
     }
@@ -203,7 +209,7 @@ namespace Game_2d_
     }
     /// <summary>
     /// Platform moving back and forth between start and final point, changing direction every
-    /// cycleTime + 5 ticks.
+    /// cycleTime ticks.
     /// </summary>
     public class Moving : Obstacle
     {
@@ -267,11 +273,14 @@ namespace Game_2d_
         }
         public override void OnTick()
         {
+            // The timer counts up in both directions, so each pass covers cycleTime steps of
+            // xspeed and yspeed.
+            timer = timer+1;
             if (cycle==true)
             {
                 xCoor = xCoor + xspeed;
                 yCoor = yCoor + yspeed;
-                if (timer > (cycleTime+3))
+                if (timer >= cycleTime)
                 {
                     cycle = false;
                     timer = 0;
@@ -282,15 +291,12 @@ namespace Game_2d_
             {
                 xCoor = xCoor - xspeed;
                 yCoor = yCoor - yspeed;
-                if (timer > (cycleTime + 3))
+                if (timer >= cycleTime)
                 {
                     cycle = true;
                     timer = 0;
                 }
             }
-                // The timer counts up in both directions, so each pass covers (cycleTime + 5)
-                // steps of xspeed and yspeed.
-                timer = timer+1;
         }
     }
     /// <summary>
@@ -321,48 +327,53 @@ namespace Game_2d_
         }
         public override void OnTick()
         {
+            Bitmap previous = image;
             timer++;
             if (timer < 2)
             {
                 
-                image = new Bitmap(Properties.Resources.Saw_1, xsize, ysize);
+                using (Bitmap frame = Properties.Resources.Saw_1) image = new Bitmap(frame, xsize, ysize);
 
             }
             else if (timer < 4)
             {
 
-                image = new Bitmap(Properties.Resources.Saw_2, xsize, ysize);
+                using (Bitmap frame = Properties.Resources.Saw_2) image = new Bitmap(frame, xsize, ysize);
             }
             else if (timer < 6)
             {
 
-                image = new Bitmap(Properties.Resources.Saw_3, xsize, ysize);
+                using (Bitmap frame = Properties.Resources.Saw_3) image = new Bitmap(frame, xsize, ysize);
             }
             else if (timer < 8)
             {
 
-                image = new Bitmap(Properties.Resources.Saw_4, xsize, ysize);
+                using (Bitmap frame = Properties.Resources.Saw_4) image = new Bitmap(frame, xsize, ysize);
             }
             else if (timer < 10)
             {
 
-                image = new Bitmap(Properties.Resources.Saw_5, xsize, ysize);
+                using (Bitmap frame = Properties.Resources.Saw_5) image = new Bitmap(frame, xsize, ysize);
             }
             else if (timer < 12)
             {
 
-                image = new Bitmap(Properties.Resources.Saw_6, xsize, ysize);
+                using (Bitmap frame = Properties.Resources.Saw_6) image = new Bitmap(frame, xsize, ysize);
             }
             else if (timer < 14)
             {
-                image = new Bitmap(Properties.Resources.Saw_7, xsize, ysize);
+                using (Bitmap frame = Properties.Resources.Saw_7) image = new Bitmap(frame, xsize, ysize);
             }
             else if (timer < 16)
             {
-                image = new Bitmap(Properties.Resources.Saw_8, xsize, ysize);
+                using (Bitmap frame = Properties.Resources.Saw_8) image = new Bitmap(frame, xsize, ysize);
                 // The reset to 0 followed by the ++ at the next tick shows Saw_1 for one tick
                 // only.
                 timer = 0;
+            }
+            if (image != previous)
+            {
+                previous.Dispose();
             }
         }
     }

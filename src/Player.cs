@@ -54,6 +54,8 @@ namespace Game_2d_
         }
         public void onTick()
         {
+            // The frame shown until now is released once a new one replaces it.
+            Bitmap previous = image;
             // First idles neaning standing still
             if (state == "idle")
             {
@@ -69,19 +71,19 @@ namespace Game_2d_
                 // 8 to 11 idle_2, 12 idle_3.
                 if (timer < 4)
                 {
-                    image = new Bitmap(Properties.Resources.idle_0, xsize, ysize);
+                    using (Bitmap frame = Properties.Resources.idle_0) image = new Bitmap(frame, xsize, ysize);
                 }
                 else if (timer < 8)
                 {
-                    image = new Bitmap(Properties.Resources.idle_1, xsize, ysize);
+                    using (Bitmap frame = Properties.Resources.idle_1) image = new Bitmap(frame, xsize, ysize);
                 }
                 else if (timer < 12)
                 {
-                    image = new Bitmap(Properties.Resources.idle_2, xsize, ysize);
+                    using (Bitmap frame = Properties.Resources.idle_2) image = new Bitmap(frame, xsize, ysize);
                 }
                 else if (timer < 16)
                 {
-                    image = new Bitmap(Properties.Resources.idle_3, xsize, ysize);
+                    using (Bitmap frame = Properties.Resources.idle_3) image = new Bitmap(frame, xsize, ysize);
                     // Resetting on the first tick of the last frame means idle_3 shows for one
                     // tick only, so a cycle is 12 ticks.
                     timer = 0;
@@ -99,25 +101,25 @@ namespace Game_2d_
                 timer++;
                 if (timer < 4)
                 {
-                    image = new Bitmap(Properties.Resources.run_0, xsize, ysize);
+                    using (Bitmap frame = Properties.Resources.run_0) image = new Bitmap(frame, xsize, ysize);
                 }
                 else if (timer < 8)
                 {
-                    image = new Bitmap(Properties.Resources.run_1, xsize, ysize);
+                    using (Bitmap frame = Properties.Resources.run_1) image = new Bitmap(frame, xsize, ysize);
                 }
                 else if (timer < 12)
                 {
-                    image = new Bitmap(Properties.Resources.run_2, xsize, ysize);
+                    using (Bitmap frame = Properties.Resources.run_2) image = new Bitmap(frame, xsize, ysize);
                 }
                 else if (timer < 16)
                 {
                     // run_3 is not used; the cycle goes 0, 1, 2, 4, 5.
-                    image = new Bitmap(Properties.Resources.run_4, xsize, ysize);
+                    using (Bitmap frame = Properties.Resources.run_4) image = new Bitmap(frame, xsize, ysize);
                 }
                 
                 else if (timer < 20)
                 {
-                    image = new Bitmap(Properties.Resources.run_5, xsize, ysize);
+                    using (Bitmap frame = Properties.Resources.run_5) image = new Bitmap(frame, xsize, ysize);
                     // Resetting here shows run_5 for a single tick, giving a 16-tick cycle.
                     timer = 0;
                 }
@@ -134,29 +136,29 @@ namespace Game_2d_
                 timer++;
                 if (timer < 4)
                 {
-                    image = new Bitmap(Properties.Resources.run_0, xsize, ysize);
+                    using (Bitmap frame = Properties.Resources.run_0) image = new Bitmap(frame, xsize, ysize);
                     // The sprites face right, so left-facing frames are mirrored after scaling.
                     image.RotateFlip(RotateFlipType.RotateNoneFlipX);
                 }
                 else if (timer < 8)
                 {
-                    image = new Bitmap(Properties.Resources.run_1, xsize, ysize);
+                    using (Bitmap frame = Properties.Resources.run_1) image = new Bitmap(frame, xsize, ysize);
                     image.RotateFlip(RotateFlipType.RotateNoneFlipX);
                 }
                 else if (timer < 12)
                 {
-                    image = new Bitmap(Properties.Resources.run_2, xsize, ysize);
+                    using (Bitmap frame = Properties.Resources.run_2) image = new Bitmap(frame, xsize, ysize);
                     image.RotateFlip(RotateFlipType.RotateNoneFlipX);
                 }
                 else if (timer < 16)
                 {
-                    image = new Bitmap(Properties.Resources.run_4, xsize, ysize);
+                    using (Bitmap frame = Properties.Resources.run_4) image = new Bitmap(frame, xsize, ysize);
                     image.RotateFlip(RotateFlipType.RotateNoneFlipX);
                 }
 
                 else if (timer < 20)
                 {
-                    image = new Bitmap(Properties.Resources.run_5, xsize, ysize);
+                    using (Bitmap frame = Properties.Resources.run_5) image = new Bitmap(frame, xsize, ysize);
                     image.RotateFlip(RotateFlipType.RotateNoneFlipX);
                     timer = 0;
                 }
@@ -167,13 +169,13 @@ namespace Game_2d_
                 
                 // Wall states have one frame and never touch timer or prev, so the next run or
                 // idle state still restarts its animation.
-                image = new Bitmap(Properties.Resources.WallSlide, xsize, ysize);
+                using (Bitmap frame = Properties.Resources.WallSlide) image = new Bitmap(frame, xsize, ysize);
                 
             }
             // Wall climbs to the left
             else if (state == "WallLeft")
             {
-                image = new Bitmap(Properties.Resources.WallSlide, xsize, ysize);
+                using (Bitmap frame = Properties.Resources.WallSlide) image = new Bitmap(frame, xsize, ysize);
                 image.RotateFlip(RotateFlipType.RotateNoneFlipX);
             }
             // Still in the air without wall climbing
@@ -183,11 +185,11 @@ namespace Game_2d_
                 // rising or zero uses jump_2.
                 if (yspeed > 0)
                 {
-                    image = new Bitmap(Properties.Resources.jump_3, xsize, ysize);
+                    using (Bitmap frame = Properties.Resources.jump_3) image = new Bitmap(frame, xsize, ysize);
                 }
                 else
                 {
-                    image = new Bitmap(Properties.Resources.jump_2, xsize, ysize);
+                    using (Bitmap frame = Properties.Resources.jump_2) image = new Bitmap(frame, xsize, ysize);
                 
                 }
                 // Zero horizontal speed keeps the right-facing sprite.
@@ -195,6 +197,10 @@ namespace Game_2d_
                 {
                     image.RotateFlip(RotateFlipType.RotateNoneFlipX);
                 }
+            }
+            if (image != previous)
+            {
+                previous.Dispose();
             }
             System.Console.WriteLine(state);
         }

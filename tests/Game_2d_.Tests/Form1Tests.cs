@@ -32,6 +32,10 @@ public class Form1Tests : InFolder
         Tick(game, 6);
         Assert.Equal(700, Player(game).yCoor);
         Assert.Equal(0.10, game.timer, 2);
+        // Each tick's frame releases the one before it.
+        var frame = Player(game).image;
+        Tick(game);
+        Assert.Throws<System.ArgumentException>(() => frame.Width);
         Key(game, Keys.D);
         Tick(game, 5);
         Assert.True(Player(game).xCoor > 60);

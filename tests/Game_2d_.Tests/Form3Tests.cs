@@ -52,7 +52,7 @@ public class Form3Tests : InFolder
     [Fact]
     public void CampaignList_PagesSixAtATimeAndGoesBack()
     {
-        var names = Enumerable.Range(1, 8).Select(i => "Level" + i).ToArray();
+        var names = Enumerable.Range(1, 10).Select(i => "Level" + i).ToArray();
         foreach (var name in names)
             Level.Write("Campaign/" + name + ".txt", Level.Ground());
         var menu = Started("Ann");
@@ -62,8 +62,8 @@ public class Form3Tests : InFolder
         Assert.False(Button(menu, "Prev").Visible);
         Click(menu, "Next_Click");
         var second = Page(menu);
-        Assert.Equal(new[] { "Empty", "Empty", "Empty", "Empty" }, second.Skip(2));
-        Assert.Equal(names, first.Concat(second.Take(2)).OrderBy(n => n));
+        Assert.Equal(new[] { "Empty", "Empty" }, second.Skip(4));
+        Assert.Equal(names.OrderBy(n => n), first.Concat(second.Take(4)).OrderBy(n => n));
         Assert.False(Button(menu, "Next").Visible);
         Assert.True(Button(menu, "Prev").Visible);
         Click(menu, "Prev_Click");
@@ -84,6 +84,7 @@ public class Form3Tests : InFolder
         PickFirst(menu);
         var first = Priv.Open<Form1>();
         WinAndPress("button1_Click");
+        Assert.False(menu.Visible);
         Assert.Equal(2, Recorded("Campaign/Hill.txt").Length);
         Assert.Equal("Ann", Recorded("Campaign/Hill.txt")[1]);
         Assert.NotSame(first, Priv.Open<Form1>());
@@ -120,6 +121,10 @@ public class Form3Tests : InFolder
         Priv.Dismissed(editor, "SaveButton_Click");
         Assert.Equal(432, File.ReadAllLines("Workshop/Mine.txt").Length);
         Assert.True(menu.Visible);
+        Click(menu, "Create_Click");
+        Priv.Get<TextBox>(Priv.Open<Form4>(), "textBox1").Text = "Taken";
+        Priv.Dismissed(Priv.Open<Form4>(), "Delete_Click");
+        Assert.Equal("kept", File.ReadAllText("Workshop/Taken.txt"));
         Click(menu, "Create_Click");
         Priv.Call(Priv.Open<Form4>(), "Exit_Click", null, null);
         Assert.True(menu.Visible);
@@ -164,6 +169,7 @@ public class Form3Tests : InFolder
         PickFirst(menu);
         var first = Priv.Open<Form1>();
         WinAndPress("button1_Click");
+        Assert.False(menu.Visible);
         Assert.Equal(new[] { "Ann" }, Recorded("Workshop/Cave.txt").Skip(1));
         Assert.NotSame(first, Priv.Open<Form1>());
         WinAndPress("button2_Click");

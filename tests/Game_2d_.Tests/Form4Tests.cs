@@ -1,4 +1,6 @@
+using System.Drawing;
 using System.IO;
+using System.Linq;
 using System.Windows.Forms;
 using Game_2d_;
 using Xunit;
@@ -9,7 +11,7 @@ public class Form4Tests : InFolder
     internal static void Paint(Form4 editor, int column, int row)
     {
         Priv.Call(editor, "Form4_MouseDown", null, null);
-        Cursor.Position = new System.Drawing.Point(column * 50 + 25, (row - 1) * 50 + 45);
+        Cursor.Position = editor.PointToScreen(new Point(column * 50 + 25, (row - 1) * 50 + 25));
         Priv.Call(editor, "timer1_Tick", null, null);
         Priv.Call(editor, "Form4_MouseUp", null, null);
     }
@@ -47,6 +49,24 @@ public class Form4Tests : InFolder
         Assert.Equal("land", Map(again)[2, 15]);
         Assert.Equal("Cave", Priv.Get<TextBox>(again, "textBox1").Text);
         Assert.False(Priv.Get<TextBox>(again, "textBox1").Enabled);
+    }
+
+    [Fact]
+    public void Paint_TakesTheCellUnderTheCursorWhereverTheWindowSits()
+    {
+        var editor = new Form4();
+        editor.Data_input(false, "", "");
+        editor.Show();
+        editor.WindowState = FormWindowState.Normal;
+        editor.Location = new Point(300, 200);
+        Priv.Call(editor, "Land_Click", null, null);
+        Paint(editor, 5, 8);
+        Assert.Equal("land", Map(editor)[5, 8]);
+        // A press dragged off the left of the window paints nothing.
+        Priv.Call(editor, "Form4_MouseDown", null, null);
+        Cursor.Position = editor.PointToScreen(new Point(-120, 300));
+        Priv.Call(editor, "timer1_Tick", null, null);
+        Assert.Equal(4, Map(editor).Cast<string>().Count(c => c == "land"));
     }
 
     [Fact]
