@@ -204,7 +204,7 @@ namespace Game_2d_
             this.Text = "Form4";
             this.WindowState = System.Windows.Forms.FormWindowState.Maximized;
             this.Load += new System.EventHandler(this.Form4_Load);
-            this.Paint += new System.Windows.Forms.PaintEventHandler(this.Form1_Paint);
+            this.Paint += new System.Windows.Forms.PaintEventHandler(this.Form4_Paint);
             this.MouseClick += new System.Windows.Forms.MouseEventHandler(this.Form4_MouseClick);
             this.MouseDown += new System.Windows.Forms.MouseEventHandler(this.Form4_MouseDown);
             this.MouseUp += new System.Windows.Forms.MouseEventHandler(this.Form4_MouseUp);

@@ -125,9 +125,8 @@ namespace Game_2d_
         /// Row j is drawn at (j - 1) * 50, so row 0 lies above the window top and row 15 ends at
         /// y=750; e.g. the land at [0,15] fills y 700 to 750.
         /// </summary>
-        private void Form1_Paint(object sender, PaintEventArgs e)
+        private void Form4_Paint(object sender, PaintEventArgs e)
         {
-            Graphics g = e.Graphics;
             Pen p = new Pen(Color.Black, 1);
             for (int i = 0; i < 27; i++)
             {
@@ -281,21 +280,21 @@ namespace Game_2d_
         }
 
         /// <summary>
-        /// The editor hides and stops painting while the test game runs; F2_FormClosed reverses
+        /// The editor hides and stops painting while the test game runs; form_FormClosed reverses
         /// both.
         /// </summary>
         private void Test_Click(object sender, EventArgs e)
         {
-            Form1 F2 = new Form1();
-            F2.Data_input(map, false, textBox1.Text, null);
-            F2.FormClosed += F2_FormClosed;
-            F2.Show();
+            Form1 form = new Form1();
+            form.Data_input(map, false, textBox1.Text, null);
+            form.FormClosed += form_FormClosed;
+            form.Show();
             timer1.Stop();
             Hide();
 
         }
 
-        private void F2_FormClosed(object sender, FormClosedEventArgs e)
+        private void form_FormClosed(object sender, FormClosedEventArgs e)
         {
             Show();
             WindowState = FormWindowState.Maximized;
