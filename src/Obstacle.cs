@@ -31,9 +31,9 @@ namespace Game_2d_
         /// Position and speeds are passed by ref so an obstacle can move or launch the player
         /// directly.
         /// </summary>
-        public virtual void CollideSide(ref int xCoor,ref int yCorr, ref int xSpeed,ref int ySpeed,ref string WinState)
+        public virtual void CollideSide(ref int xCoor,ref int yCoor, ref int xSpeed,ref int ySpeed,ref string WinState)
         { xSpeed = 0; }
-        public virtual void CollideTop(ref int xCoor, ref int yCorr, ref int xSpeed, ref int ySpeed, ref string WinState)
+        public virtual void CollideTop(ref int xCoor, ref int yCoor, ref int xSpeed, ref int ySpeed, ref string WinState)
         { ySpeed = 0; }
         public virtual void CollideBottom(ref string WinState)
         { }

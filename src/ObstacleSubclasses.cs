@@ -10,20 +10,19 @@ namespace Game_2d_
     public class FallingBlock : Obstacle
     {
         int xCoorO = 0;
-        int xSizeO = 0;
+        int yCoorO = 0;
         bool touched = false;
         int speed = -10;
         int timer = 0;
         public FallingBlock(int x_Coordinate, int y_Coordinate, int x_size, int y_size, Bitmap file) : base(x_Coordinate, y_Coordinate, x_size, y_size,file)
         {
             xCoorO=xCoor=x_Coordinate;
-            // xSizeO actually stores the starting y, and reset restores yCoor from it.
-            xSizeO=yCoor = y_Coordinate;
+            yCoorO=yCoor = y_Coordinate;
             xsize = x_size;
             ysize = y_size;
             image = new Bitmap(Properties.Resources.FallingBlock, xsize, ysize);
         }
-        public override void CollideTop(ref int xCoor, ref int yCorr, ref int xSpeed, ref int ySpeed, ref string WinState)
+        public override void CollideTop(ref int xCoor, ref int yCoor, ref int xSpeed, ref int ySpeed, ref string WinState)
         {
             touched = true;
             ySpeed = 0;
@@ -38,12 +37,12 @@ namespace Game_2d_
             speed = -10;
             timer = 0;
             xCoor = xCoorO;
-            yCoor = xSizeO;
+            yCoor = yCoorO;
             touched = false;
 
         }
 
-        public override void CollideSide(ref int xCoor, ref int yCorr, ref int xSpeed, ref int ySpeed, ref string WinState)
+        public override void CollideSide(ref int xCoor, ref int yCoor, ref int xSpeed, ref int ySpeed, ref string WinState)
         {
             touched = true;
             xSpeed = 0;
@@ -91,13 +90,13 @@ namespace Game_2d_
             ysize = y_real_size;
             image = new Bitmap(Properties.Resources.Spring_1, xsize, ysize);
         }
-        public override void CollideTop(ref int xCoor, ref int yCorr, ref int xSpeed, ref int ySpeed, ref string WinState)
+        public override void CollideTop(ref int xCoor, ref int yCoor, ref int xSpeed, ref int ySpeed, ref string WinState)
         {
             // Reflects the downward speed upward with 2 added; e.g. ySpeed 10 becomes -8.
             ySpeed = -(ySpeed - 2);
             timer = 0;
         }
-        public override void CollideSide(ref int xCoor, ref int yCorr, ref int xSpeed, ref int ySpeed, ref string WinState)
+        public override void CollideSide(ref int xCoor, ref int yCoor, ref int xSpeed, ref int ySpeed, ref string WinState)
         {
             ySpeed = -20;
             timer = 0;
@@ -179,7 +178,7 @@ namespace Game_2d_
             ysize = y_size;
             image = new Bitmap(Properties.Resources.SpeedBoost, xsize, ysize);
         }
-        public override void CollideTop(ref int xCoor, ref int yCorr, ref int xSpeed, ref int ySpeed, ref string WinState)
+        public override void CollideTop(ref int xCoor, ref int yCoor, ref int xSpeed, ref int ySpeed, ref string WinState)
         {
             ySpeed = 0;
             if (xSpeed > 0)
@@ -202,7 +201,7 @@ namespace Game_2d_
             ysize = y_size;
             image = new Bitmap(Properties.Resources.Chrome_red_painted_swatch_203_FB, xsize, ysize);
         }
-        public override void CollideTop(ref int xCoor, ref int yCorr, ref int xSpeed, ref int ySpeed, ref string WinState)
+        public override void CollideTop(ref int xCoor, ref int yCoor, ref int xSpeed, ref int ySpeed, ref string WinState)
         {
             WinState = "Win";
         }
@@ -235,12 +234,12 @@ namespace Game_2d_
             cycleTime = Cycle_Time;
             // Integer division happens before the conversion to double, so the rounding has no
             // effect; e.g. a distance of 100 over 30 ticks gives 3 per tick.
-            double dividce = (xfinal - xstart) / Cycle_Time;
-            xspeed = Convert.ToInt32(Math.Round(dividce));
-            dividce = (yfinal - ystart) / Cycle_Time;
-            yspeed = Convert.ToInt32(Math.Round(dividce));
+            double step = (xfinal - xstart) / Cycle_Time;
+            xspeed = Convert.ToInt32(Math.Round(step));
+            step = (yfinal - ystart) / Cycle_Time;
+            yspeed = Convert.ToInt32(Math.Round(step));
         }
-        public override void CollideTop(ref int xCoor, ref int yCorr, ref int xSpeed, ref int ySpeed, ref string WinState)
+        public override void CollideTop(ref int xCoor, ref int yCoor, ref int xSpeed, ref int ySpeed, ref string WinState)
         {
             ySpeed = 0;
 
@@ -249,26 +248,26 @@ namespace Game_2d_
                 // A player on top or against the side is moved by the same step as the platform
                 // this tick.
                 xCoor = xCoor + xspeed;
-                yCorr = yCorr + yspeed;
+                yCoor = yCoor + yspeed;
             }
             else
             {
                 xCoor = xCoor + -xspeed;
-                yCorr = yCorr + -yspeed;
+                yCoor = yCoor + -yspeed;
             }
         }
-        public override void CollideSide(ref int xCoor, ref int yCorr, ref int xSpeed, ref int ySpeed, ref string WinState)
+        public override void CollideSide(ref int xCoor, ref int yCoor, ref int xSpeed, ref int ySpeed, ref string WinState)
         {
             xSpeed = 0;
             if (cycle == true)
             {
                 xCoor = xCoor + xspeed;
-                yCorr = yCorr + yspeed;
+                yCoor = yCoor + yspeed;
             }
             else
             {
                 xCoor = xCoor + -xspeed;
-                yCorr = yCorr + -yspeed;
+                yCoor = yCoor + -yspeed;
             }
         }
         public override void OnTick()
@@ -312,11 +311,11 @@ namespace Game_2d_
             xsize = x_size;
             ysize = y_size;
         }
-        public override void CollideSide(ref int xCoor, ref int yCorr, ref int xSpeed, ref int ySpeed, ref string WinState)
+        public override void CollideSide(ref int xCoor, ref int yCoor, ref int xSpeed, ref int ySpeed, ref string WinState)
         {
             WinState = "Dead";
         }
-        public override void CollideTop(ref int xCoor, ref int yCorr, ref int xSpeed, ref int ySpeed, ref string WinState)
+        public override void CollideTop(ref int xCoor, ref int yCoor, ref int xSpeed, ref int ySpeed, ref string WinState)
         {
             WinState = "Dead";
         }
