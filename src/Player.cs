@@ -1,12 +1,5 @@
 using System;
-using System.CodeDom;
 using System.Drawing;
-using System.Windows.Forms;
-using System.DirectoryServices.ActiveDirectory;
-using System.Media;
-using AxWMPLib;
-using System.Timers;
-using Game_2d_.Properties;
 namespace Game_2d_
 {
     /// <summary>
@@ -56,7 +49,7 @@ namespace Game_2d_
         {
             // The frame shown until now is released once a new one replaces it.
             Bitmap previous = image;
-            // First idles neaning standing still
+            // First idles meaning standing still
             if (state == "idle")
             {
                 
