@@ -320,7 +320,7 @@ public partial class Form1 : Form
         // Adds the tick interval in seconds, not measured elapsed time, so the clock assumes each
         // 17 ms tick arrives on schedule. A slow tick makes the displayed time run behind real
         // time.
-        timer += timer1.Interval/Convert.ToDouble(1000);
+        timer += timer1.Interval/1000.0;
         Console.WriteLine(timer.ToString());
 
 

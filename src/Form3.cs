@@ -137,8 +137,8 @@ namespace Game_2d_
             Map6.Text = "Empty";
             try
             {
-                // Substring(9, Length - 13) cuts the 9-character folder prefix ("Workshop\" or
-                // "Campaign") and the 4-character ".txt" suffix, e.g. "Workshop\Cave.txt" (17
+                // Substring(9, Length - 13) cuts the 9-character folder prefix ("Workshop/" or
+                // "Campaign/") and the 4-character ".txt" suffix, e.g. "Workshop/Cave.txt" (17
                 // chars) gives Substring(9, 4) = "Cave". Both folder names are 8 letters plus a
                 // separator, which is why one offset serves both.
                 Map1.Text = fileArray[0].Substring(9, fileArray[0].Length - 13);
@@ -317,10 +317,10 @@ namespace Game_2d_
             {
                 // end is read from the closed Form1. Only "End" or "Try Again" records a result;
                 // any other value just returns to the menu.
-                string i = (sender as Form1).end;
+                string result = (sender as Form1).end;
 
 
-                if (i == "End" || i == "Try Again")
+                if (result == "End" || result == "Try Again")
                 {
                     // Each recorded run appends two lines to the level's own file: the time to two
                     // decimals, then the player name.
@@ -334,7 +334,7 @@ namespace Game_2d_
 
                     // A retry saves the failed run first, then opens a fresh Form1 on the same
                     // file, and hides the menu again so no other mode is chosen while it runs.
-                    if (i == "Try Again")
+                    if (result == "Try Again")
                     {
                         Console.WriteLine("Test");
                         Form1 form = new Form1();
@@ -350,10 +350,10 @@ namespace Game_2d_
             }
             else if (Select == "Campaign")
             {
-                string i = (sender as Form1).end;
+                string result = (sender as Form1).end;
 
 
-                if (i == "End" || i == "Try Again")
+                if (result == "End" || result == "Try Again")
                 {
                     using (StreamWriter w = File.AppendText("Campaign/" + (sender as Form1).name + ".txt"))
                     {
@@ -362,7 +362,7 @@ namespace Game_2d_
                         w.Close();
                     }
 
-                    if (i == "Try Again")
+                    if (result == "Try Again")
                     {
                         Console.WriteLine("Test");
                         Form1 form = new Form1();
